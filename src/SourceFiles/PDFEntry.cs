@@ -126,7 +126,7 @@ namespace PDFXHelper
                 }
                 newSize = getPageSize(pageGroup);
                 if (!pageSizes.Contains(newSize)) pageSizes += "; " + newSize;
-                pageSizes = pageSizes.Remove(0, 1);
+                pageSizes = pageSizes.Remove(0, 2);
                 pageGroup.toPage = PageCount;
                 PageGroupList.Add(pageGroup);
                 PageSizes = pageSizes;
