@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 
 namespace PDFXHelper
 {
@@ -32,5 +33,12 @@ namespace PDFXHelper
                 number = number * 26 + letter - 'A' + 1;
             return number;
         }
+
+        /// <summary>
+        /// Opens a file with the desktop's default program. Mono's shell execute can't open a document
+        /// on Linux, so xdg-open gets it there
+        /// </summary>
+        internal static Process openFile(string fileName) => Environment.OSVersion.Platform == PlatformID.Unix
+            ? Process.Start("xdg-open", "\"" + fileName + "\"") : Process.Start(fileName);
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -120,7 +119,7 @@ namespace PDFXHelper
             statusMessage.Text = fileName;
             try
             {
-                Process.Start(fileName);
+                Functions.openFile(fileName);
             }
             catch (Exception ex)
             {

@@ -242,11 +242,20 @@ namespace PDFXHelper
             hlpevent.Handled = true;
         }
 
+        //Mono turns no F1 into a help request: raise it here, as Windows does
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.F1)
+                return base.ProcessCmdKey(ref msg, keyData);
+            OnHelpRequested(new HelpEventArgs(MousePosition));
+            return true;
+        }
+
         private void OpenHelp()
         {
             try
             {
-                Process.Start(Properties.Settings.Default.HelpFile2);
+                Functions.openFile(Properties.Settings.Default.HelpFile2);
             }
             catch(Exception ex)
             {
