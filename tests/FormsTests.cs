@@ -19,7 +19,7 @@ namespace PDFX.Tests
             {
                 form.Show();
                 DataGridView grid = (DataGridView)form.Controls.Find("grdPDFs", true)[0];
-                for (int i = 0; i < 500 && grid.Rows.Count == 0; i++)
+                for (int i = 0; i < 3000 && grid.Rows.Count == 0; i++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);

@@ -134,7 +134,7 @@ namespace PDFX.Tests
             Assert.Equal(6, pdfs.TotalPages);
 
             pdfs.TrimPages("last");
-            pdfs.TrimPages("last");
+            pdfs.TrimPages("last"); //finds no empty last page: the pages with content stay
             Assert.Equal(new[] { 1, 3 }, pdfs.pdfList.Select(pdf => pdf.PageCount));
             Assert.Equal(4, pdfs.TotalPages);
 

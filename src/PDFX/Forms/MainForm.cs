@@ -78,7 +78,7 @@ namespace PDFXHelper
         }
 
         //Loads off the UI thread; the grid is bound again once the list is complete
-        internal async Task loadFolder()
+        private async Task loadFolder()
         {
             Enabled = false;
             grdPDFs.DataSource = null;
@@ -104,11 +104,7 @@ namespace PDFXHelper
             }
             catch (PdfException ex)
             {
-                using (new DialogCenteringService(this))
-                {
-                    MessageBox.Show(ex.Message + Environment.NewLine + "More info: " + ex.InnerException?.Message,
-                        "PDFX Helper", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                showError(ex.Message + Environment.NewLine + "More info: " + ex.InnerException?.Message, "PDFX Helper");
             }
             pdfs.pdfList.ResetBindings();
             showTotals();
@@ -123,11 +119,15 @@ namespace PDFXHelper
             }
             catch (Exception ex)
             {
-                using (new DialogCenteringService(this))
-                {
-                    MessageBox.Show("Can't open the file " + fileName + Environment.NewLine + "More info: " + ex.Message,
-                        "File not opened", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                showError("Can't open the file " + fileName + Environment.NewLine + "More info: " + ex.Message, "File not opened");
+            }
+        }
+
+        private void showError(string message, string caption)
+        {
+            using (new DialogCenteringService(this))
+            {
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
