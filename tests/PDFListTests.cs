@@ -98,14 +98,23 @@ namespace PDFX.Tests
         {
             makePdf("legal.pdf", Legal);
             makePdf("small.pdf", Small);
+            makePdf("offset.pdf", Legal);
+            using (PdfSharpCore.Pdf.PdfDocument document = PdfSharpCore.Pdf.IO.PdfReader.Open(folder + "offset.pdf"))
+            {
+                document.Pages[0].MediaBox = new PdfSharpCore.Pdf.PdfRectangle(new XPoint(100, 100), new XPoint(712, 1108));
+                document.Save(folder + "offset.pdf");
+            }
             pdfs.Load(new Progress<int>());
 
             pdfs.Equalize(true, true, true, 18, true);
             pdfs.Load(new Progress<int>());
 
-            Assert.Equal(new[] { "Letter Port", "Letter Port" }, pdfs.pdfList.Select(pdf => pdf.PageSizes));
+            Assert.Equal(new[] { "Letter Port", "Letter Port", "Letter Port" }, pdfs.pdfList.Select(pdf => pdf.PageSizes));
             Assert.Equal(-126, entry("small.pdf").PageGroupList[0].boxX);
             Assert.True(entry("legal.pdf").PageGroupList[0].boxX < 0);
+            //A box that doesn't start at 0 shrinks with its content, so the page stays centered on it
+            Assert.Equal(entry("legal.pdf").PageGroupList[0].boxX + 100 * 792.0 / 1008, entry("offset.pdf").PageGroupList[0].boxX, 2);
+            Assert.Equal(entry("legal.pdf").PageGroupList[0].boxY + 100 * 792.0 / 1008, entry("offset.pdf").PageGroupList[0].boxY, 2);
         }
 
         [Fact]

@@ -237,8 +237,8 @@ namespace PDFXHelper
 
             float shrinkW = pageGroup.boxW * scale;
             float shrinkH = pageGroup.boxH * scale;
-            pageRect.SetX(                              (shrinkW - pageRect.GetWidth()) / 2);
-            pageRect.SetY(                              (shrinkH - pageRect.GetHeight()) / 2);
+            pageRect.SetX(pageGroup.boxX * scale + (shrinkW - pageRect.GetWidth()) / 2);
+            pageRect.SetY(pageGroup.boxY * scale + (shrinkH - pageRect.GetHeight()) / 2);
 
             for (int i = pageGroup.fromPage; i <= pageGroup.toPage; i++)
             {
