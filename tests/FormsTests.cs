@@ -50,5 +50,18 @@ namespace PDFX.Tests
             }
             Assert.False(Settings.Default.HasMulti);
         }
+
+        [Fact]
+        public void SlipsheetsOkWithoutSavingKeepsTheChoicesForTheRun()
+        {
+            using (Slipsheets slipsheets = new Slipsheets())
+            {
+                slipsheets.Show();
+                ((CheckBox)slipsheets.Controls.Find("chkSave", true)[0]).Checked = false;
+                slipsheets.Controls.Find("txtSlipsheetText", true)[0].Text = "Tab";
+                ((Button)slipsheets.Controls.Find("btnOk", true)[0]).PerformClick();
+            }
+            Assert.Equal("Tab", Settings.Default.SlipsheetText);
+        }
     }
 }

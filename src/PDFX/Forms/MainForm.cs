@@ -159,6 +159,9 @@ namespace PDFXHelper
                 runAction(() => previewSlipsheet(start));
             else
                 runAction(() => pdfs.InsertSlipsheets(start));
+            //Choices that the user did not save last for this run only
+            if (!Settings.Default.SaveSettings)
+                Settings.Default.Reload();
         }
 
         //The slipsheet goes on a copy of the first PDF in the temp folder; the folder stays untouched

@@ -221,8 +221,6 @@ namespace PDFXHelper
 
             if (Properties.Settings.Default.SaveSettings)
                 Properties.Settings.Default.Save();
-            else
-                Properties.Settings.Default.Reload();
 
             this.DialogResult = DialogResult.OK;
         }
