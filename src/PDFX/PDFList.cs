@@ -8,7 +8,7 @@ namespace PDFXHelper
 {
   internal class PDFList
   {
-    internal Stack<PDFList.PDFUndo> undoStack = new Stack<PDFList.PDFUndo>();
+    internal Stack<PDFUndo> undoStack = new Stack<PDFUndo>();
     internal SortableList<PDFEntry> pdfList;
 
     internal PDFList() => this.pdfList = new SortableList<PDFEntry>();
@@ -25,7 +25,7 @@ namespace PDFXHelper
       this.TotalErrors = 0;
       this.pdfList.Clear();
       this.undoStack.Clear();
-      IEnumerable<FileInfo> files = new DirectoryInfo(Settings.Default.CurrentFolder).GetFiles().Where<FileInfo>(f => f.Extension.ToLower() == ".pdf" && (f.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden).OrderBy<FileInfo, string>(f => f.Name);
+      IEnumerable<FileInfo> files = new DirectoryInfo(Settings.Default.CurrentFolder).GetFiles().Where(f => f.Extension.ToLower() == ".pdf" && (f.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden).OrderBy(f => f.Name);
       foreach (FileInfo file in files)
       {
         PDFEntry pdfEntry = new PDFEntry(file);
@@ -34,7 +34,7 @@ namespace PDFXHelper
         this.TotalPages += pdfEntry.PageCount;
         if (pdfEntry.Error != string.Empty)
           ++this.TotalErrors;
-        int percent = this.pdfList.Count * 100 / files.Count<FileInfo>();
+        int percent = this.pdfList.Count * 100 / files.Count();
         progress.Report(percent);
       }
     }
@@ -64,7 +64,7 @@ namespace PDFXHelper
       }
       catch (Exception ex)
       {
-        throw new PdfException(string.Format("Generating report failed at {0}", (object) fileNumber), ex);
+        throw new PdfException(string.Format("Generating report failed at {0}", fileNumber), ex);
       }
       return destFileName;
     }
@@ -204,7 +204,7 @@ namespace PDFXHelper
       this.TotalPages -= pdfEntry.PageCount;
       if (pdfEntry.Error != string.Empty)
         --this.TotalErrors;
-      this.undoStack.Push(new PDFList.PDFUndo()
+      this.undoStack.Push(new PDFUndo()
       {
         row = item,
         thePDF = this.pdfList[item]
@@ -215,8 +215,8 @@ namespace PDFXHelper
     internal PDFEntry UndoRemoval()
     {
       if (this.undoStack.Count <= 0)
-        return (PDFEntry) null;
-      PDFList.PDFUndo pdfUndo = this.undoStack.Pop();
+        return null;
+      PDFUndo pdfUndo = this.undoStack.Pop();
       this.TotalPages += pdfUndo.thePDF.PageCount;
       if (pdfUndo.thePDF.Error != string.Empty)
         ++this.TotalErrors;

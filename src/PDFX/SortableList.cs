@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -12,10 +11,10 @@ namespace PDFXHelper
     protected override void ApplySortCore(PropertyDescriptor prop, ListSortDirection direction)
     {
       int modifier = direction == ListSortDirection.Ascending ? 1 : -1;
-      if (prop?.PropertyType.GetInterface("IComparable") == (Type) null)
+      if (prop?.PropertyType.GetInterface("IComparable") == null)
         return;
-      List<T> list = ((IEnumerable<T>) this.Items).ToList<T>();
-      list.Sort((Comparison<T>) ((a, b) => NativeMethods.StrCmpLogicalW(prop.GetValue((object) a).ToString(), prop.GetValue((object) b).ToString()) * modifier));
+      List<T> list = this.Items.ToList();
+      list.Sort((a, b) => NativeMethods.StrCmpLogicalW(prop.GetValue(a).ToString(), prop.GetValue(b).ToString()) * modifier);
       this.Items.Clear();
       foreach (T obj in list)
         this.Items.Add(obj);
