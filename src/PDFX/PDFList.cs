@@ -139,14 +139,14 @@ namespace PDFXHelper
 
     internal void MakeEven(int pagesPer, bool doubleSided)
     {
-      int num = doubleSided ? pagesPer * 2 : pagesPer;
+      int pageMultiple = doubleSided ? pagesPer * 2 : pagesPer;
       foreach (PDFEntry pdf in this.pdfList)
       {
-        if (pdf.PageCount % num > 0)
+        if (pdf.PageCount % pageMultiple > 0)
         {
           try
           {
-            int howMany = num - pdf.PageCount % num;
+            int howMany = pageMultiple - pdf.PageCount % pageMultiple;
             pdf.AppendPages(howMany);
             this.TotalPages += howMany;
           }
