@@ -120,7 +120,6 @@ namespace PDFXHelper
                         if (!pageSizes.Contains(newSize)) pageSizes += "; " + newSize;
                         pageGroup.toPage = i - 1;
                         PageGroupList.Add(pageGroup);
-                        pageGroup = new PageGroup();
                         pageGroup = loadEntry(i, pdfPage);
                     }
                 }
@@ -150,7 +149,7 @@ namespace PDFXHelper
         /// </summary>
         /// <param name="pageNum">The page number being loaded (becomes fromPage)</param>
         /// <param name="pdfPage">The iText PdfPage to be processed</param>
-        private static PageGroup loadEntry(int pageNum, iText.Kernel.Pdf.PdfPage pdfPage)
+        private static PageGroup loadEntry(int pageNum, PdfPage pdfPage)
         {
             PageGroup pageGroup = new PageGroup();
             pageGroup.fromPage = pageNum;
@@ -299,10 +298,10 @@ namespace PDFXHelper
         internal void AppendPages(int howMany)
         {
             string fileName = Path.GetTempFileName();
-            iText.Kernel.Pdf.PdfReader pdfReader = new iText.Kernel.Pdf.PdfReader(FQFName);
-            iText.Kernel.Pdf.PdfWriter pdfWriter = new iText.Kernel.Pdf.PdfWriter(fileName);
+            PdfReader pdfReader = new PdfReader(FQFName);
+            PdfWriter pdfWriter = new PdfWriter(fileName);
             PdfDocument pdfDoc = new PdfDocument(pdfReader, pdfWriter);
-            iText.Kernel.Geom.PageSize pageSize = new iText.Kernel.Geom.PageSize(pdfDoc.GetLastPage().GetPageSizeWithRotation()); ;
+            PageSize pageSize = new PageSize(pdfDoc.GetLastPage().GetPageSizeWithRotation());
             for (int i = 0; i < howMany; i++)
             {
                 pdfDoc.AddNewPage(pageSize);
@@ -319,8 +318,8 @@ namespace PDFXHelper
         {
             int shortened = 0;
             string fileName = Path.GetTempFileName();
-            iText.Kernel.Pdf.PdfReader pdfReader = new iText.Kernel.Pdf.PdfReader(FQFName);
-            iText.Kernel.Pdf.PdfWriter pdfWriter = new iText.Kernel.Pdf.PdfWriter(fileName);
+            PdfReader pdfReader = new PdfReader(FQFName);
+            PdfWriter pdfWriter = new PdfWriter(fileName);
             PdfDocument pdfDoc = new PdfDocument(pdfReader, pdfWriter);
 
             pdfDoc.RemovePage(1);
@@ -339,11 +338,11 @@ namespace PDFXHelper
             int shortened = 0;
             //Remove empty last page(s) if present - must leave at least one page!
             string fileName = Path.GetTempFileName();
-            iText.Kernel.Pdf.PdfReader pdfReader = new iText.Kernel.Pdf.PdfReader(FQFName);
-            iText.Kernel.Pdf.PdfWriter pdfWriter = new iText.Kernel.Pdf.PdfWriter(fileName);
+            PdfReader pdfReader = new PdfReader(FQFName);
+            PdfWriter pdfWriter = new PdfWriter(fileName);
             PdfDocument pdfDoc = new PdfDocument(pdfReader, pdfWriter);
 
-            iText.Kernel.Pdf.PdfPage pdfPage = pdfDoc.GetLastPage();
+            PdfPage pdfPage = pdfDoc.GetLastPage();
             while (pdfPage.GetContentBytes().Length == 0 && pdfDoc.GetNumberOfPages() > 1)
             {
                 pdfDoc.RemovePage(pdfPage);
@@ -363,8 +362,8 @@ namespace PDFXHelper
         {
             //This PDF File Document Stuff
             string sTemp = Path.GetTempFileName();
-            iText.Kernel.Pdf.PdfReader pdfReader = new iText.Kernel.Pdf.PdfReader(FQFName);
-            iText.Kernel.Pdf.PdfWriter pdfWriter = new iText.Kernel.Pdf.PdfWriter(sTemp);
+            PdfReader pdfReader = new PdfReader(FQFName);
+            PdfWriter pdfWriter = new PdfWriter(sTemp);
             PdfDocument pdfDoc = new PdfDocument(pdfReader, pdfWriter);
             PageSize newPageSize = pdfDoc.GetCropBoxWithOrientation(1);
             newPageSize.SetX(0);
