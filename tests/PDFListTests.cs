@@ -44,7 +44,7 @@ namespace PDFX.Tests
         }
     }
 
-    //The jobs through PDFList, as the main window calls it
+    //The work on the folder through PDFList, as the main window calls it
     public class PDFListTests : PdfFolder
     {
         private readonly PDFList pdfs = new PDFList();

@@ -51,7 +51,7 @@ namespace PDFXHelper
         private readonly PDFList pdfs = new PDFList();
 
         /// <summary>
-        /// The main window: the PDFs of one folder and the jobs to run on them.
+        /// The main window: the PDFs of one folder and the work to do on them.
         /// </summary>
         internal MainForm()
         {
